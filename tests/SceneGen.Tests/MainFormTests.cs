@@ -56,7 +56,10 @@ namespace SceneGen.Tests
 		{
 			foreach (Control child in parent.Controls)
 			{
-				T found = (child as T != null && match((T)child)) ? (T)child : Find(child, match);
+				T typed = child as T;
+				if (typed != null && match(typed))
+					return typed;
+				T found = Find(child, match);
 				if (found != null)
 					return found;
 			}
