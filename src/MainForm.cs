@@ -116,40 +116,42 @@ namespace SceneGen
 
             try
             {
-                Image image     = Image.FromFile(ImageFile);
-                Bitmap img      = new Bitmap(image);
-
-                // Rows are walked outer and columns inner, so entities are emitted top to bottom,
-                // left to right, and ids follow that order. Example: pixel (3,2) becomes position
-                // (24,16).
-                for (Int32 y = 0; y < image.Size.Height; ++y)
+                using (Image image     = Image.FromFile(ImageFile))
+                using (Bitmap img      = new Bitmap(image))
                 {
-                    for (Int32 x = 0; x < image.Size.Width; ++x)
+                    // Rows are walked outer and columns inner, so entities are emitted top to bottom,
+                    // left to right, and ids follow that order. Example: pixel (3,2) becomes position
+                    // (24,16).
+                    for (Int32 y = 0; y < image.Size.Height; ++y)
                     {
-                        Color color = img.GetPixel(x, y);
-                        // A channel byte never exceeds 255, so ">=" here matches only pure white
-                        // (255,255,255); alpha is not checked, so a transparent white pixel is
-                        // skipped as well.
-                        if ((color.R >= 255) && (color.G >= 255) && (color.B >= 255))
+                        for (Int32 x = 0; x < image.Size.Width; ++x)
                         {
-                        }
-                        else
-                        {
-                            // Any pixel that is not pure white and has full red gets variant 1,
-                            // whatever its green and blue; every other non-white pixel gets
-                            // variant 0.
-                            if (color.R == 255)
-                                spawn.Add(new EntityItem(x * 8, y * 8, 1));
+                            Color color = img.GetPixel(x, y);
+                            // A channel byte never exceeds 255, so ">=" here matches only pure white
+                            // (255,255,255); alpha is not checked, so a transparent white pixel is
+                            // skipped as well.
+                            if ((color.R >= 255) && (color.G >= 255) && (color.B >= 255))
+                            {
+                            }
                             else
-                                spawn.Add(new EntityItem(x * 8, y * 8, 0));
+                            {
+                                // Any pixel that is not pure white and has full red gets variant 1,
+                                // whatever its green and blue; every other non-white pixel gets
+                                // variant 0.
+                                if (color.R == 255)
+                                    spawn.Add(new EntityItem(x * 8, y * 8, 1));
+                                else
+                                    spawn.Add(new EntityItem(x * 8, y * 8, 0));
+                            }
                         }
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any failure while loading or reading the image ends the conversion silently, and
-                // no scene file is written.
+                // Any failure while loading or reading the image ends the conversion with a message,
+                // and no scene file is written.
+                MessageBox.Show(ex.Message, "Cannot read the image");
                 return;
             }
             // An image with only white pixels produces no entities, and the existing scene file is

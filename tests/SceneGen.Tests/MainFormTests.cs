@@ -66,6 +66,24 @@ namespace SceneGen.Tests
 			return null;
 		}
 
+		/// <summary>
+		/// Answers the next modal dialog that opens over the form, once the click that opens it runs.
+		/// </summary>
+		Timer Answer(Action<Form> answer)
+		{
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+				if (dialog == form)
+					return;
+				timer.Stop();
+				answer(dialog);
+			};
+			timer.Start();
+			return timer;
+		}
+
 		[Fact]
 		public void ConvertWritesOneEntityPerNonWhitePixelInRowOrder()
 		{
@@ -89,7 +107,10 @@ namespace SceneGen.Tests
 		public void ConvertWritesNothingForAMissingOrAllWhiteImage()
 		{
 			string scene = Path.Combine(dir, "scene.xml");
-			Convert(Path.Combine(dir, "missing.png"), scene, "dot");
+			Form shown = null;
+			using (Answer(dialog => { shown = dialog; Find<Button>(dialog, b => b.Text == "OK").PerformClick(); }))
+				Convert(Path.Combine(dir, "missing.png"), scene, "dot");
+			Assert.NotNull(shown);
 			Assert.False(File.Exists(scene));
 
 			File.WriteAllText(scene, "old");
@@ -104,21 +125,13 @@ namespace SceneGen.Tests
 		{
 			string chosen = Path.Combine(dir, "chosen.png");
 			File.WriteAllText(chosen, "");
-			Timer timer = new Timer { Interval = 100 };
-			timer.Tick += delegate
+			using (Answer(dialog =>
 			{
-				Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
-				if (dialog == form)
-					return;
-				timer.Stop();
 				Find<ComboBox>(dialog, c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = chosen;
 				Find<Button>(dialog, b => b.Text == "Open").PerformClick();
-			};
-			timer.Start();
+			}))
+				((Button)form.Controls[button]).PerformClick();
 
-			((Button)form.Controls[button]).PerformClick();
-
-			timer.Dispose();
 			Assert.Equal(chosen, form.Controls[field].Text);
 		}
 	}
